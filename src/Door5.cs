@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class Door5 : MonoBehaviour
+{
+	#pragma warning disable 109
+	new public GameObject Door;
+	#pragma warning restore 109
+	public Door5()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	/// <summary>
+	/// Entering plays "do1" and leaving plays "Doc1" on Door. Both clips must exist in its
+	/// Animation component.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		// Non-player colliders passing through the trigger leave the door untouched.
+		if (other.GetComponent<Collider>().tag == "Player")
+			Door.GetComponent<Animation>().Play("do1");
+	}
+
+	public virtual void OnTriggerExit(Collider other)
+	{
+		if (other.GetComponent<Collider>().tag == "Player")
+			Door.GetComponent<Animation>().Play("Doc1");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

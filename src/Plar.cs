@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class Plar : MonoBehaviour
+{
+	#pragma warning disable 109
+	new public GameObject Door;
+	#pragma warning restore 109
+	public Plar()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	/// <summary>
+	/// Entering plays "000" and leaving plays "Down3" on Door. Both clips must exist in its
+	/// Animation component.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		// Non-player colliders passing through the trigger leave the platform untouched.
+		if (other.GetComponent<Collider>().tag == "Player")
+			Door.GetComponent<Animation>().Play("000");
+	}
+
+	public virtual void OnTriggerExit(Collider other)
+	{
+		if (other.GetComponent<Collider>().tag == "Player")
+			Door.GetComponent<Animation>().Play("Down3");
+	}
+
+	public virtual void Main()
+	{
+	}
+}
