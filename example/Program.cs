@@ -50,6 +50,12 @@ static class Program
 	static void Show(string what) => Console.WriteLine($"{what}: player at {player.transform.position}");
 	static void ShowCursor(string when) => Console.WriteLine($"{when}: cursor visible {Cursor.visible}, locked {Screen.lockCursor}");
 
+	static void ShowPause(string when, Pause pause, AudioSource music)
+	{
+		Console.WriteLine($"{when}: paused {pause.paused}, time scale {Time.timeScale}, music playing {music.isPlaying}");
+		ShowCursor(when);
+	}
+
 	static void Main()
 	{
 		player = new GameObject("Player") { tag = "Player" };
@@ -104,13 +110,11 @@ static class Program
 		{
 			Input.keysDown.Add(KeyCode.Escape);
 			Frame();
-			Console.WriteLine($"Escape {press}: paused {pause.paused}, time scale {Time.timeScale}, music playing {music.isPlaying}");
-			ShowCursor($"Escape {press}");
+			ShowPause($"Escape {press}", pause, music);
 		}
 		GUILayout.clicked = "Continue";
 		Frame();
-		Console.WriteLine($"Continue: paused {pause.paused}, time scale {Time.timeScale}, music playing {music.isPlaying}");
-		ShowCursor("Continue");
+		ShowPause("Continue", pause, music);
 
 		Add<GameOverTimer>(player);
 		while (Application.loadedLevel == 0)

@@ -99,17 +99,18 @@ public class ScriptsTests
 		Assert.False(Screen.lockCursor);
 	}
 
-	Move AddMove(float height)
+	// A player 1 above the ground, owned by this machine.
+	Move AddMove()
 	{
 		player.AddComponent<NetworkView>();
-		player.transform.position = new Vector3(0f, height, 0f);
+		player.transform.position = new Vector3(0f, 1f, 0f);
 		return player.AddComponent<Move>();
 	}
 
 	[Fact]
 	public void MoveFallsToTheGroundWalksAtSpeedAndJumpsOnlyWhileGrounded()
 	{
-		var move = AddMove(1f);
+		var move = AddMove();
 		for (int step = 0; step < 20; step++)
 			move.FixedUpdate();
 		Assert.Equal(0f, player.transform.position.y);
@@ -134,7 +135,7 @@ public class ScriptsTests
 	[Fact]
 	public void RemoteCopyOfMoveIgnoresInputButStillFalls()
 	{
-		var move = AddMove(1f);
+		var move = AddMove();
 		player.GetComponent<NetworkView>().isMine = false;
 		Input.axes["Vertical"] = 1f;
 		Input.buttonsDown.Add("Jump");
