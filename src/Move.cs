@@ -11,6 +11,7 @@ public class Move : MonoBehaviour
 	public float gravity;
 	Vector3 moveDirection;
 	bool grounded;
+	bool jump;
 	public Move()
 	{
 		speed = 6f;
@@ -32,11 +33,14 @@ public class Move : MonoBehaviour
 				moveDirection = new Vector3(Input.GetAxis("Horizontal"), 0f, Input.GetAxis("Vertical"));
 				moveDirection = transform.TransformDirection(moveDirection);
 				moveDirection *= speed;
-				if (Input.GetButtonDown("Jump"))
+				if (jump)
 					moveDirection.y = jumpSpeed;
 			}
 
 		}
+
+		// This step takes the press or drops it, so one made in mid-air is not saved for landing.
+		jump = false;
 
 		// Gravity applies even when grounded, which keeps the controller pressed down so
 		// CollidedBelow stays set. At 0.02 s per step, y drops by 0.4 each step, so a jump of 8
@@ -46,6 +50,14 @@ public class Move : MonoBehaviour
 		CollisionFlags flags = controller.Move(moveDirection * Time.deltaTime);
 		// grounded starts false, so the body falls until its first contact below.
 		grounded = ((int)flags & (int)CollisionFlags.CollidedBelow) != 0;
+	}
+
+	public virtual void Update()
+	{
+		// A press shows only in the frame it happens in, which may run no physics step, so it is
+		// kept for the next one. None runs while time stands still, so a press then is not kept.
+		if (Input.GetButtonDown("Jump") && Time.timeScale > 0f)
+			jump = true;
 	}
 
 	public virtual void Main()

@@ -126,10 +126,34 @@ public class ScriptsTests
 		float height = 0f;
 		for (int step = 1; step <= 15; step++)
 		{
+			move.Update();
 			move.FixedUpdate();
 			Assert.Equal((8f - 20f * 0.02f * step) * 0.02f, player.transform.position.y - height, 4);
 			height = player.transform.position.y;
 		}
+	}
+
+	[Fact]
+	public void MoveKeepsAJumpPressedInAFrameWithNoPhysicsStepButNotOneWhilePaused()
+	{
+		var move = AddMove();
+		for (int step = 0; step < 20; step++)
+			move.FixedUpdate();
+
+		Time.timeScale = 0f;
+		Input.buttonsDown.Add("Jump");
+		move.Update();
+		Time.timeScale = 1f;
+		Input.buttonsDown.Clear();
+		move.FixedUpdate();
+		Assert.Equal(0f, player.transform.position.y);
+
+		Input.buttonsDown.Add("Jump");
+		move.Update();
+		Input.buttonsDown.Clear();
+		move.Update();
+		move.FixedUpdate();
+		Assert.Equal((8f - 20f * 0.02f) * 0.02f, player.transform.position.y, 4);
 	}
 
 	[Fact]
