@@ -5,9 +5,7 @@ using Boo.Lang;
 [Serializable]
 public class DoorT : MonoBehaviour
 {
-	#pragma warning disable 109
-	new public GameObject Door;
-	#pragma warning restore 109
+	public GameObject Door;
 	public DoorT()
 	{
 	}
