@@ -45,11 +45,10 @@ public class Move : MonoBehaviour
 		// Gravity applies even when grounded, which keeps the controller pressed down so
 		// CollidedBelow stays set. At 0.02 s per step, y drops by 0.4 each step, so a jump of 8
 		// peaks after about 20 steps.
-		moveDirection.y = moveDirection.y - (gravity * Time.deltaTime);
-		CharacterController controller = (CharacterController)GetComponent(typeof(CharacterController));
-		CollisionFlags flags = controller.Move(moveDirection * Time.deltaTime);
+		moveDirection.y -= gravity * Time.deltaTime;
+		CollisionFlags flags = GetComponent<CharacterController>().Move(moveDirection * Time.deltaTime);
 		// grounded starts false, so the body falls until its first contact below.
-		grounded = ((int)flags & (int)CollisionFlags.CollidedBelow) != 0;
+		grounded = (flags & CollisionFlags.CollidedBelow) != 0;
 	}
 
 	public virtual void Update()
